@@ -1,4 +1,3 @@
-using PatternExpert.Class;
 using PatternExpert.UserControls;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,5 +1,3 @@
-using PatternExpert.Content.Src;
-using PatternExpert.Content.Src.Code;
 
 namespace PatternExpert.Content.Patterns
 {

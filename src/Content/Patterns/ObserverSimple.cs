@@ -1,6 +1,5 @@
 using System;
 
-using PatternExpert.Common;
 
 namespace PatternExpert.Content.Patterns
 {

@@ -1,6 +1,5 @@
 using System;
 
-using PatternExpert.ContentService;
 
 namespace PatternExpert.Content.Patterns
 {

@@ -5,7 +5,6 @@ using System.Windows.Markup;
 using System.Windows.Controls;
 using System.Collections.Generic;
 
-using PatternExpert.Content.Shared;
 
 namespace PatternExpert.Content.Patterns
 {
