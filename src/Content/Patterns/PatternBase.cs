@@ -284,16 +284,12 @@ namespace PatternExpert.Content.Patterns
             return block;
         }
 
+        /// <summary>
+        /// The header page's title block, with the lesson's picture beneath it.
+        /// </summary>
         private ScrollViewer CreateOverview()
         {
-            StackPanel panel = new StackPanel();
-            TextBlock title = new TextBlock();
-            title.HorizontalAlignment = HorizontalAlignment.Center;
-            title.Text = _title;
-            title.FontSize = 24;
-            title.Margin = new Thickness(6);
-            title.Foreground = Brushes.Blue;
-            panel.Children.Add(title);
+            ScrollViewer view = FormatHeader.CreateHeader(_title, "", "", "");
 
             BitmapImage picture = new BitmapImage();
             picture.BeginInit();
@@ -303,11 +299,7 @@ namespace PatternExpert.Content.Patterns
             Image image = new Image();
             image.Source = picture;
             image.Stretch = Stretch.None;
-            panel.Children.Add(image);
-
-            ScrollViewer view = new ScrollViewer();
-            view.VerticalScrollBarVisibility = ScrollBarVisibility.Auto;
-            view.Content = panel;
+            ((DockPanel)view.Content).Children.Add(image);
             return view;
         }
 
