@@ -65,9 +65,14 @@ namespace PatternExpert.UserControls
                 content.Init();
                 tmpRoot._item.Items.Add(content._item);
 
-                content = new SingletonSimple();
-                content.Init();
-                tmpRoot._item.Items.Add(content._item);
+                // Like Factory, kept in its own variable so that the lesson nests under it.
+                var baseSingleton = new Singleton();
+                baseSingleton.Init();
+                tmpRoot._item.Items.Add(baseSingleton._item);
+
+                    content = new SingletonSimple();
+                    content.Init();
+                    baseSingleton._item.Items.Add(content._item);
 
                 ((TreeViewItem)tmpRoot._item).IsExpanded = true;
 
