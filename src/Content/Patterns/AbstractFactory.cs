@@ -259,8 +259,8 @@ namespace PatternExpert.Content.Patterns
 				"// Purpose: Product object that a factory will produce.\n" +
 				"// Relationships: Uses IProduct.\n" +
 				"// Methods:\n" +
-				"//     oneAction1 - Example method\n" +
-				"//     oneAction2 - Example method\n"
+				"//     action1 - Example method\n" +
+				"//     action2 - Example method\n"
 				;
 				
 
@@ -1533,7 +1533,7 @@ namespace PatternExpert.Content.Patterns
 				"\t\t\t" + "productOne = myFactory.getProduct1();" + "\n" +
 				"" + "\n" +
 				"\t\t\t" + "// Call a routine in the product" + "\n" +
-				"\t\t\t" + "productOne.oneAction1();" + "\n" +
+				"\t\t\t" + "productOne.action1();" + "\n" +
 				"" + "\n" +
 				"\t\t\t" + "// Wait for user to signal they are done" + "\n" +
                 "\t\t\t" + "Console.Write(\"\\nPress an key to quit... \");" + "\n" +
