@@ -533,7 +533,7 @@ namespace PatternExpert.Content.Patterns
 			S += "		}\n";
 			S += "\n";
 			S += "		// Close a container\n";
-			S += "		public void close(int id)\n";
+			S += "		public void close()\n";
 			S += "		{\n";
 			S += "			string str;\n";
 			S += "			str = \"implementMemory.close called\";\n";
@@ -635,7 +635,7 @@ namespace PatternExpert.Content.Patterns
 			S += "// ==========================================\n";
 			S += "\n";
 			S += "#include <stdio.h>\n";
-			S += "#include \"Iimplementation.h\"\n";
+			S += "#include \"Iimplemention.h\"\n";
 			S += "#include \"implementFile.h\"\n";
 			S += "#include \"implementMemory.h\"\n";
 			S += "#include \"BridgeAPI.h\"\n";
@@ -780,7 +780,7 @@ namespace PatternExpert.Content.Patterns
 			S += "		{\n";
 			S += "			Console.WriteLine(\"BridgeAPI.close called\");\n";
 			S += "			if (imp != null)\n";
-			S += "				imp.close(id);\n";
+			S += "				imp.close();\n";
 			S += "		}\n";
 			S += "\n";
 			S += "		protected Iimplemention	imp;\n";
