@@ -616,8 +616,8 @@ namespace PatternExpert.Content.Patterns
             strCommon += "\t\t\tbreak;\n";
             strCommon += "\t\tcase 2: iVal = iSingleDigitNumber; break;\n";
             strCommon += "\t\tcase 3:\n";
-            strCommon += "\t\t\toproductZz->setPosition(iVal,iSingleDigitNumber);\n";
-            strCommon += "\t\t\tiResult = oproductZz->getKey();\n";
+            strCommon += "\t\t\toproduct->setPosition(iVal,iSingleDigitNumber);\n";
+            strCommon += "\t\t\tiResult = oproduct->getKey();\n";
             strCommon += "\t\t\tbreak;\n";
             strCommon += "\t\t}\n";
             strCommon += "\t\tindex++;\n";
@@ -708,13 +708,15 @@ namespace PatternExpert.Content.Patterns
             strCommon += "\t\t\t\t\t\tiResult = oProduct.getKey();\n";
             strCommon += "\t\t\t\t\t\tbreak;\n";
             strCommon += "\t\t\t\t}\n";
-            strCommon += "\t\t\tindex++;\n";
-            strCommon += "\t\t\tx++;\n";
+            strCommon += "\t\t\t\tindex++;\n";
+            strCommon += "\t\t\t\tx++;\n";
             strCommon += "\t\t\t}\n";
+            strCommon += "\t\t\tstr = \"builderDash.doBuild end\";\n";
+            strCommon += "\t\t\tConsole.WriteLine(str);\n";
             strCommon += "\t\t}\n";
             strCommon += "\n";
             strCommon += "\t\t// Get back the built result\n";
-            strCommon += "\t\tppublic int getResult()\n";
+            strCommon += "\t\tpublic int getResult()\n";
             strCommon += "\t\t{\n";
             strCommon += "\t\t\tConsole.WriteLine(\"builderDash.getResult called, returning \" + iResult.ToString());\n";
             strCommon += "\t\t\treturn iResult;\n";
@@ -723,8 +725,6 @@ namespace PatternExpert.Content.Patterns
             strCommon += "\t\tprivate product\toProduct;\n";
             strCommon += "\t\tprivate int\t\tiResult;\n";
             strCommon += "\t}\n";
-            strCommon += "\tstr = \"builderDash.doBuild end\";\n";
-            strCommon += "\tConsole.WriteLine(str);\n";
             strCommon += "}\n";
             strCommon += "\n";
             strCommon += "// ==========================================\n";
@@ -1247,14 +1247,14 @@ namespace PatternExpert.Content.Patterns
             strCommon += "safety check to make sure the builder is non-zero.";
             this.AddDescr1(strCommon);
 
-            this.AddCodeCpp("public void construct(string valueString)");
+            this.AddCodeCpp("void director::construct(char *valueString)");
             this.AddCodeCpp("{");
             this.AddCodeCpp("   if (oBuilder == 0)  // Make sure we have a builder, else exit");
             this.AddCodeCpp("      return;");
             this.AddCodeCpp("   oBuilder.doBuild(valueString);");
             this.AddCodeCpp("}");
 
-            this.AddCodeCSharp("void director::construct(char *valueString)");
+            this.AddCodeCSharp("public void construct(string valueString)");
             this.AddCodeCSharp("{");
             this.AddCodeCSharp("   if (oBuilder == null)  // Make sure we have a builder, else exit");
             this.AddCodeCSharp("      return;");
@@ -1308,7 +1308,7 @@ namespace PatternExpert.Content.Patterns
             this.AddCodeCpp("void director::getResult(void)");
             this.AddCodeCpp("{");
             this.AddCodeCpp("   int res = 0;");
-            this.AddCodeCpp("   if (oBuilder == 0)  // Make sure we have a builder, else exit");
+            this.AddCodeCpp("   if (oBuilder != 0)  // Make sure we have a builder, else exit");
             this.AddCodeCpp("      res = oBuilder->getResult();");
             this.AddCodeCpp("   return res;");
             this.AddCodeCpp("}");
@@ -1316,7 +1316,7 @@ namespace PatternExpert.Content.Patterns
             this.AddCodeCSharp("public int getResult()");
             this.AddCodeCSharp("{");
             this.AddCodeCSharp("   int res = 0;");
-            this.AddCodeCSharp("   if (oBuilder == null)  // Make sure we have a builder, else exit");
+            this.AddCodeCSharp("   if (oBuilder != null)  // Make sure we have a builder, else exit");
             this.AddCodeCSharp("      res = oBuilder.getResult();");
             this.AddCodeCSharp("   return res;");
             this.AddCodeCSharp("}");
