@@ -357,8 +357,8 @@ namespace PatternExpert.Content.Patterns
                     "\n" +
                     "leaf::leaf(void)\n" +
                     "{\n" +
-                    "	printf(\"leaf constructor called\\n\");}\n" +
-                    "	name[0] = 0;}\n" +
+                    "	printf(\"leaf constructor called\\n\");\n" +
+                    "	name[0] = 0;\n" +
                     "}\n" +
                     "\n" +
                     "leaf::leaf(char *leafName)\n" +
@@ -373,7 +373,7 @@ namespace PatternExpert.Content.Patterns
                     "\n" +
                     "leaf::~leaf(void)\n" +
                     "{\n" +
-                    "	printf(\"leaf destructor called\\n\");}\n" +
+                    "	printf(\"leaf destructor called\\n\");\n" +
                     "}\n" +
                     "\n" +
                     "void leaf::setWord(char *theWord)\n" +
@@ -388,7 +388,7 @@ namespace PatternExpert.Content.Patterns
                     "\n" +
                     "char *leaf::getWord(void)\n" +
                     "{\n" +
-                    "	printf(\"leaf getWord called\\n\");}\n" +
+                    "	printf(\"leaf getWord called\\n\");\n" +
                     "	return mword;\n" +
                     "}\n" +
                     "\n" +
@@ -550,7 +550,7 @@ namespace PatternExpert.Content.Patterns
                     "\n" +
                     "	ChildRec *mList;\n" +
                     "	char name[20];\n" +
-                    "}\n" +
+                    "};\n" +
                     "\n" +
                     "} // namespace Patterns\n" +                   
                     "\n" +                   
