@@ -104,13 +104,13 @@ namespace PatternExpert.Content.Patterns
             c += "namespace Patterns\n";
             c += "{\n";
             c += "\n";
-            c += "class cProduct\n";
+            c += "class IProduct\n";
             c += "{\n";
             c += "public:\n";
             c += "\t// Constructor\n";
-            c += "\tcProduct(void);\n";
+            c += "\tIProduct(void);\n";
             c += "\t// Destructor\n";
-            c += "\t~cProduct(void);\n";
+            c += "\t~IProduct(void);\n";
             c += "\n";
             c += "\t// Test routine\n";
             c += "\tvirtual void printMessage(char *msg) = 0;\n";
@@ -429,7 +429,7 @@ namespace PatternExpert.Content.Patterns
             c += "// File: ICreator.h\n";
             c += d;
             c += "\n";
-            c += "#include \"ICreator.h\"\t\t\t// Product base class\n";
+            c += "#include \"IProduct.h\"\t\t\t// Product base class\n";
             c += "\n";
             c += "namespace Patterns\n";
             c += "{\n";
@@ -523,10 +523,10 @@ namespace PatternExpert.Content.Patterns
 
             AddCodeCSharp("public class creatorOne : creator");
             AddCodeCSharp("{");
-            AddCodeCpp("public creatorOne() ...");
-            AddCodeCpp("// Create a product");
-            AddCodeCpp("public IProduct createProduct(productCType which) ...");
-            AddCodeCpp("}");
+            AddCodeCSharp("public creatorOne() ...");
+            AddCodeCSharp("// Create a product");
+            AddCodeCSharp("public IProduct createProduct(productCType which) ...");
+            AddCodeCSharp("}");
 
             d  = "// Pattern: Factory - Creator\n";
             d += "// File: creatorOne.h\n";
@@ -921,6 +921,9 @@ namespace PatternExpert.Content.Patterns
             c += "\t\tif (product != NULL)\n";
             c += "\t\t\tbreak;\t\t\t\t\t\t// Got it, exit loop\n";
             c += "\t\tc = c->next;\t\t\t\t\t// next in the list\n";
+            c += "\t}\n";
+            c += "\n";
+            c += "\treturn product;\n";
             c += "}\n";
             c += "\n";
             c += "} // namespace Patterns\n";
@@ -1088,7 +1091,7 @@ namespace PatternExpert.Content.Patterns
             c += "#include <stdio.h>\n";
             c += "#include <tchar.h>\n";
             c += "\n";
-            c += "#include \"factoryP.h\"\n";
+            c += "#include \"factoryC.h\"\n";
             c += "#include \"IProduct.h\"\n";
             c += "\n";
             c += "using namespace Patterns;\n";
