@@ -420,7 +420,7 @@ namespace PatternExpert.Content.Patterns
             sCode += "\n";
             sCode += "\t\t// Returns true if handled, false if not\n";
             sCode += "\t\t// If handled, changes the stack\n";
-            sCode += "\t\tpublic bool handle(Stack stack)\n";
+            sCode += "\t\tpublic bool handleExpression(Stack stack)\n";
             sCode += "\t\t{\n";
             sCode += "\t\t\tbool bHandled = false;\n";
             sCode += "\t\t\tArrayList\tholdRec;\n";
