@@ -459,6 +459,8 @@ namespace PatternExpert.Content.Patterns
             sComment += "// File: IEnumerable.h\n";
             sComment += sFileCommon;
             sComment += "\n";
+            sComment += "#include \"IEnumerator.h\"\n";
+            sComment += "\n";
             sComment += "namespace Patterns\n";
             sComment += "{\n";
             sComment += "\n";
