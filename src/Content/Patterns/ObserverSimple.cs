@@ -139,7 +139,7 @@ namespace PatternExpert.Content.Patterns
 			strTemp += "\n";
 			strTemp += "	virtual void observedChange(subject *oSubject, long evt) = 0;\n";
 
-			strTemp += "}\n";
+			strTemp += "};\n";
 			strTemp += "\n";
 			strTemp += "} // namespace Patterns\n";
 			strTemp += "\n";
@@ -573,6 +573,7 @@ namespace PatternExpert.Content.Patterns
 			// match the ids that method checks for.
 			strTemp += "			mID = 1;  // // Give it an ID we can check in the observers\n";
 			strTemp += "		}\n";
+			strTemp += "	}\n";
 			strTemp += "}\n";
 			strTemp += "\n";
 			strTemp += "// ==========================================\n";
@@ -680,6 +681,7 @@ namespace PatternExpert.Content.Patterns
 			// match the ids that method checks for.
 			strTemp += "			mID = 2;  // // Give it an ID we can check in the observers\n";
 			strTemp += "		}\n";
+			strTemp += "	}\n";
 			strTemp += "}\n";
 			strTemp += "\n";
 			strTemp += "// ==========================================\n";
@@ -839,7 +841,7 @@ namespace PatternExpert.Content.Patterns
 			// cast assumes only subject instances raise these events.
 			strTemp += "			subj = (subject)oSubject; // Who it is from\n";
 			strTemp += "			id = subj.getID(); // Get ID of subject\n";
-			strTemp += "			id = subj.getID();				// Get ID of subject\n";
+			strTemp += "			if (id == 1)\n";
 			strTemp += "			{\n";
 			strTemp += "				// From concreteSubject\n";
 			strTemp += "				Console.WriteLine(\"...id = 1, concreteSubject\");\n";
@@ -1004,7 +1006,7 @@ namespace PatternExpert.Content.Patterns
 			strTemp += "\n";
 			strTemp += "			subj = (subject)oSubject; // Who it is from\n";
 			strTemp += "			id = subj.getID(); // Get ID of subject\n";
-			strTemp += "			id = subj.getID();				// Get ID of subject\n";
+			strTemp += "			if (id == 1)\n";
 			strTemp += "			{\n";
 			strTemp += "				// From concreteSubject\n";
 			strTemp += "				Console.WriteLine(\"...id = 1, concreteSubject\");\n";
