@@ -193,7 +193,7 @@ namespace PatternExpert.Content.Patterns
 + "\tprintf(\"prototypeA constructor called\\n\");\n"
 + "}\n"
 + "\n"
-+ "prototype::~prototype(void)\n"
++ "prototypeA::~prototypeA(void)\n"
 + "{\n"
 + "\tprintf(\"prototypeA destructor called\\n\");\n"
 + "}\n"
@@ -656,7 +656,7 @@ namespace PatternExpert.Content.Patterns
  + "{\n"
  + "\tICloneable *foundPrototype = 0;\n"
  + "\tICloneable *clonedPrototype = 0;\n"
- + "\tPrototypeRec wkRec = 0;\n"
+ + "\tPrototypeRec *wkRec = 0;\n"
  + "\n"
  + "\twkRec = linkedList;\n"
  + "\twhile (wkRec != NULL)\n"
@@ -979,8 +979,8 @@ namespace PatternExpert.Content.Patterns
             AddDescr1(strWatchPage);
 
             AddCodeCpp("   //  Tell it to make a clone of itself");
-            AddCodeCpp("   clonedPrototype = protoCreator->createPrototype(1000);");
-            AddCodeCpp("   id = clonedPrototype->getID();   // Will get same type as registered one");
+            AddCodeCpp("   clonedPrototype = protoCreator->createPrototype(2000);");
+            AddCodeCpp("   clonedPrototype->GetType((char *)&theType);   // Will get same type as registered one");
 
             AddCodeCSharp("   // get a clone of a different object");
             AddCodeCSharp("   clonedPrototype = protoCreator.createPrototype(2000);");
