@@ -124,6 +124,7 @@ private void MakeExplainPages()
 	"private:\n" +
 	"\tstatic singleton *onlyInstance;\n" +
 	"\tstatic CRITICAL_SECTION CriticalSection;\n" +
+	"\tstatic bool CriticalSectionReady;\n" +
 	"};\n\n" +
 	"} // namespace Patterns\n\n" +
 	"// ==========================================\n\n" +
@@ -140,11 +141,11 @@ private void MakeExplainPages()
 	"}\n\n" +
 	"// Holders for the instance and critical section\n" +
 	"singleton *singleton::onlyInstance = 0;\n" +
-	"CRITICAL_SECTION singleton::CriticalSection;\n\n" +
+	"CRITICAL_SECTION singleton::CriticalSection;\n" +
+	"bool singleton::CriticalSectionReady = (InitializeCriticalSection(&singleton::CriticalSection), true);\n\n" +
 	"singleton *singleton::getInstance()\n" +
 	"{\n" +
 	"\tprintf(\"singleton getInstance called\\n\");\n" +
-	"\tInitializeCriticalSection(&CriticalSection);\n" +
 	"\tEnterCriticalSection(&CriticalSection);\n" +
 	"\tif (onlyInstance == 0)\n" +
 	"\t{\n" +
@@ -157,7 +158,6 @@ private void MakeExplainPages()
 	"\t}\n" +
 	"\n" +
 	"\tLeaveCriticalSection(&CriticalSection); \n" +
-	"\tDeleteCriticalSection(&CriticalSection); \n" +
 	"\treturn onlyInstance;\n" +
 	"}\n" +
 	"\n" +
@@ -179,7 +179,7 @@ private void MakeExplainPages()
 	"public class singleton\n" +
 	"{\n\n" +
 	"\t// Constructor\n" +
-	"\tpublic singleton()\n" +
+	"\tprivate singleton()\n" +
 	"\t{\n" +
 	"\t\tConsole.WriteLine(\"singleton constructor called\");\n" +
 	"\t}\n\n" +
@@ -213,6 +213,7 @@ private void MakeExplainPages()
 	"\tprivate static volatile singleton oInstance = null;\n" +
 	"\t// Thread-safe locking\n" +
 	"\tprivate static object oSyncRoot = new object();\n" +
+	"}\n" +
 	"}\n";
 
 	// The full C# listing goes on the same page as the C++ one, so the two languages appear side
