@@ -586,7 +586,7 @@ namespace PatternExpert.Content.Patterns
           sCode += "namespace Patterns\n";
           sCode += "{\n";
           sCode += "\n";
-          sCode += "class stateStopping : public state\n";
+          sCode += "class stateStopping : public IState\n";
           sCode += "{\n";
           sCode += "public:\n";
           sCode += "\tstateStopping(void);\n";
