@@ -372,7 +372,7 @@ namespace PatternExpert.Content.Patterns
             sTmp += "\t\t\t{\n";
             sTmp += "\t\t\t\tConsole.WriteLine(\"normalFile.write raw data '\" + data + \"'\");\n";
             sTmp += "\t\t\t\tsw.WriteLine(data);\n";
-            sTmp += "\t\t\t|\n";
+            sTmp += "\t\t\t}\n";
             sTmp += "\t\t}\n";
             sTmp += "\n";
             sTmp += "\t\tpublic override void closeWrite()\n";
@@ -647,9 +647,9 @@ namespace PatternExpert.Content.Patterns
             sTmp += "\t\t\t\t{\n";
             sTmp += "\t\t\t\t\tvalues[i] = (char)(values[i] + 1);\n";
             sTmp += "\t\t\t\t}\n";
-            sTmp += "\t\t\t\tsw.WriteLine(data);\n";
+            sTmp += "\t\t\t\tsw.WriteLine(new string(values));\n";
             sTmp += "\t\t\t\tConsole.WriteLine(\"encryptedFile.write encrypted data '\" + data + \"'\");\n";
-            sTmp += "\t\t\t|\n";
+            sTmp += "\t\t\t}\n";
             sTmp += "\t\t}\n";
             sTmp += "\n";
             sTmp += "\t\tpublic override void closeWrite()\n";
