@@ -548,7 +548,7 @@ namespace PatternExpert.Content.Patterns
             strCpp += "\n";
             strCpp += "char *elementA::ToString(void)" + "\t// for debugging\n";
             strCpp += "{\n";
-            strCpp += "\return name;\n";
+            strCpp += "\treturn name;\n";
             strCpp += "}\n";
             strCpp += "\n";
             strCpp += "} // namespace Patterns\n";
@@ -716,7 +716,7 @@ namespace PatternExpert.Content.Patterns
             strCpp += "\n";
             strCpp += "char *elementB::ToString(void)" + "\t// for debugging\n";
             strCpp += "{\n";
-            strCpp += "\return name;\n";
+            strCpp += "\treturn name;\n";
             strCpp += "}\n";
             strCpp += "\n";
             strCpp += "} // namespace Patterns\n";
@@ -875,7 +875,7 @@ namespace PatternExpert.Content.Patterns
             strCpp += "\t\telementB *oEleB = (elementB *)oElement;\n";
             strCpp += "\t\tprintf(\"...found to be elementB object\\n\");\n";
             strCpp += "\t\toEleB->B();      // Class specific call\n";
-            strCpp += "\t}|\n";
+            strCpp += "\t}\n";
             strCpp += "}\n";
             strCpp += "\n";
             strCpp += "} // namespace Patterns\n";
