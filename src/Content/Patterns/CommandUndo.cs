@@ -567,6 +567,7 @@ namespace PatternExpert.Content.Patterns
                 "	{\n" +
                 "		Console.WriteLine(\"concreteCommand undo called, we do the 'redo' in this call\");\n" +
                 "	}\n" +
+                "	}\n" +
                 "}\n" +
                 "\n" +
                 "// ==========================================\n";
