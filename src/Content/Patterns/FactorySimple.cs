@@ -765,7 +765,7 @@ namespace PatternExpert.Content.Patterns
 
             AddCodeCSharp("switch (which)   // Select the product type");
             AddCodeCSharp("{");
-            AddCodeCSharp("   case productType::Prod1:");
+            AddCodeCSharp("   case productType.Prod1:");
             AddCodeCSharp("      return new productOne();");
             AddCodeCSharp("...");
             AddCodeCSharp("   default:");
