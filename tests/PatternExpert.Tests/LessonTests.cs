@@ -1,4 +1,6 @@
+using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using PatternExpert.Content.Patterns;
 using Xunit;
 
@@ -10,22 +12,23 @@ namespace PatternExpert.Tests
     /// </summary>
     public class LessonTests
     {
+        private static PatternBase[] AllLessons() => new PatternBase[]
+        {
+            new AbstractFactory(), new Builder(), new FactorySimple(), new FactoryCreators(),
+            new PrototypeSimple(), new SingletonSimple(),
+            new Adaptor(), new Bridge(), new Composite(), new DecoratorPat(), new Facade(),
+            new Flyweight(), new Proxy(),
+            new ChainOfRespon(), new CommandUndo(), new Interpreter(), new IteratorSimple(),
+            new Mediator(), new Memento(), new ObserverSimple(), new State(), new Strategy(),
+            new TemplateMethod(), new Visitor(),
+        };
+
         [Fact]
         public void EveryLessonInTheTreeHasTwoStepsMoreThanItsPagesAndAPicture()
         {
-            PatternBase[] lessons =
-            {
-                new AbstractFactory(), new Builder(), new FactorySimple(), new FactoryCreators(),
-                new PrototypeSimple(), new SingletonSimple(),
-                new Adaptor(), new Bridge(), new Composite(), new DecoratorPat(), new Facade(),
-                new Flyweight(), new Proxy(),
-                new ChainOfRespon(), new CommandUndo(), new Interpreter(), new IteratorSimple(),
-                new Mediator(), new Memento(), new ObserverSimple(), new State(), new Strategy(),
-                new TemplateMethod(), new Visitor(),
-            };
             FieldInfo picture = typeof(PatternBase).GetField("_Picture", BindingFlags.NonPublic | BindingFlags.Instance);
 
-            foreach (PatternBase lesson in lessons)
+            foreach (PatternBase lesson in AllLessons())
             {
                 int pages = 0;
                 while (lesson.GetPage(2 + pages) != null)
@@ -103,6 +106,34 @@ namespace PatternExpert.Tests
             Assert.Equal(new[] { "class RefinedBridgeAPI : BridgeAPI" }, new Bridge().GetPage(6).Headings);
             Assert.Equal(new[] { "class leaf : component" }, new Composite().GetPage(3).Headings);
             Assert.Equal(new[] { "interface Iimplemention" }, new Bridge().GetPage(2).Headings);
+        }
+
+        [Fact]
+        public void EveryListingFileClosesTheBracesItOpens()
+        {
+            foreach (PatternBase lesson in AllLessons())
+                for (int step = 2; lesson.GetPage(step) != null; step++)
+                    foreach (string listing in new[] { lesson.GetPage(step).SrcCpp, lesson.GetPage(step).SrcCSharp })
+                        foreach (string file in listing.Split("// =========================================="))
+                        {
+                            // Strings, characters and comments may hold braces of their own.
+                            string code = Regex.Replace(file, @"""(\\.|[^""\\])*""|'(\\.|[^'\\])*'|//.*", "");
+                            Assert.True(code.Count(c => c == '{') == code.Count(c => c == '}'), lesson.GetType().Name + ":" + file);
+                        }
+        }
+
+        [Fact]
+        public void SnippetsStayInTheirOwnLanguage()
+        {
+            foreach (PatternBase lesson in AllLessons())
+                for (int step = 2; lesson.GetPage(step) != null; step++)
+                {
+                    // C# declares 'public Type name'; C++ writes 'public:' and 'Class::member'. Text in
+                    // quotes is what a sample prints, so it may name either.
+                    PatternPage page = lesson.GetPage(step);
+                    Assert.DoesNotContain(page.CodeCpp, line => Regex.IsMatch(line, @"^\s*public \w"));
+                    Assert.DoesNotContain(page.CodeCSharp, line => Regex.IsMatch(line, @"^[^""]*::"));
+                }
         }
     }
 }
