@@ -174,22 +174,22 @@ namespace PatternExpert.UserControls
             ContentBase oldItem = null, newItem;
             // Both casts assume every node in the tree is a TreeViewItem; any other item type
             // would throw here.
-            var i = (TreeViewItem) e.OldValue;
-            var j = (TreeViewItem) e.NewValue;
+            var oldNode = (TreeViewItem) e.OldValue;
+            var newNode = (TreeViewItem) e.NewValue;
 
             // OldValue is null on the first selection, so there is nothing to hide.
-            if (i != null)
+            if (oldNode != null)
             {
                 // The page is taken from the node's Tag; a node without a Tag is skipped rather
                 // than hidden or shown.
-                oldItem = (ContentBase)i.Tag;
+                oldItem = (ContentBase)oldNode.Tag;
                 if (oldItem != null)
                     oldItem.Hide();
             }
 
-            if (j != null)
+            if (newNode != null)
             {
-                newItem = (ContentBase)j.Tag;
+                newItem = (ContentBase)newNode.Tag;
                 if (newItem != null)
                 {
                     // Only updated when the new node carries a page, so an empty selection keeps
