@@ -561,7 +561,7 @@ namespace PatternExpert.Content.Patterns
 				"#include \"product2Factory2.h\"" + "\n" + 
 				"" + "\n" +
 				"// File: product2Factory2.cpp" + "\n" +
-				hdr + 
+				h3 + 
 				"" + "\n" +
 				"namespace Patterns" + "\n" +
 				"{" + "\n" +
@@ -751,7 +751,7 @@ namespace PatternExpert.Content.Patterns
 				"{" + "\n" +
 				"public:" + "\n" +
 				"\t" + "IFactory(void); // Constructor" + "\n" +
-				"\t" + "t~IFactory(void); // Destructor" + "\n" +
+				"\t" + "~IFactory(void); // Destructor" + "\n" +
 				"" + "\n" +
 				"\t" + "virtual IProduct *getProduct1(void) = 0;" + "\n" +
 				"\t" + "virtual IProduct *getProduct2(void) = 0;" + "\n" +
@@ -1312,6 +1312,7 @@ namespace PatternExpert.Content.Patterns
             // The selector .cpp includes both factory headers because its switch constructs either
             // factoryOne or factoryTwo.
             cppSrc += "" +"\n" +
+				"#include <stdio.h>" + "\n" +
 				"#include \"abstractFactory.h\"" + "\n" +
 				"" + "\n" +
 				"#include \"factoryOne.h\"" + "\n" +
@@ -1592,7 +1593,7 @@ namespace PatternExpert.Content.Patterns
             this.AddCodeCpp("IFactory *myFactory = 0;");
 			this.AddCodeCpp("...");
 			this.AddCodeCpp("   // Get the factory");
-			this.AddCodeCpp("   myFactory = abstractFactory.getFactory(firstFactory);");
+			this.AddCodeCpp("   myFactory = abstractFactory::getFactory(firstFactory);");
 			this.AddCodeCSharp("IFactory    myFactory;");
 			this.AddCodeCSharp("...");
 			this.AddCodeCSharp("   // Get the factory");
