@@ -165,6 +165,8 @@ namespace PatternExpert.Content.Patterns
 			AddSrcCpp(sTmp);
 
 			sTmp = "\n";
+			sTmp += "using System;\n";
+			sTmp += "\n";
 			sTmp += "// File: newIncomingClass.cs\n";
 			sTmp += sComments;
 			sTmp += "\n";
