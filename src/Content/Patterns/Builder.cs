@@ -120,7 +120,7 @@ namespace PatternExpert.Content.Patterns
             strCommon += "\n";
             strCommon += "product::product(void)\n";
             strCommon += "{\n";
-            strCommon += "\tprintf(\"product constructor called\\\n\");\n";
+            strCommon += "\tprintf(\"product constructor called\\n\");\n";
             // Every field starts at zero, so a product that was never set up gives a key of 0 + 0
             // = 0.
             strCommon += "\tiH = 0; iW = 0; iX = 0; iY = 0;\n";
@@ -1025,8 +1025,8 @@ namespace PatternExpert.Content.Patterns
             this.AddDescr1(strCommon);
 
             this.AddCodeCpp("...");
-            this.AddCodeCpp("   void construct(void);  // Build what we want from Products");
-            this.AddCodeCpp("   void *getResult(void);  // Get back the built result");
+            this.AddCodeCpp("   void construct(char *valueString);  // Build what we want from Products");
+            this.AddCodeCpp("   int getResult(void);  // Get back the built result");
             this.AddCodeCpp("private:");
             this.AddCodeCpp("   Ibuilder *oBuilder;");
 
@@ -1224,7 +1224,7 @@ namespace PatternExpert.Content.Patterns
             strCommon += "only going to return a value from the built object.";
             this.AddDescr1(strCommon);
 
-            this.AddCodeCpp("void   *pResult = NULL;");
+            this.AddCodeCpp("int   pResult = -1;");
             this.AddCodeCpp("   ");
             this.AddCodeCpp("oDirector->construct(\"2-8-3-6\");  // Build what we want from Products");
             this.AddCodeCpp("   ");
@@ -1251,7 +1251,7 @@ namespace PatternExpert.Content.Patterns
             this.AddCodeCpp("{");
             this.AddCodeCpp("   if (oBuilder == 0)  // Make sure we have a builder, else exit");
             this.AddCodeCpp("      return;");
-            this.AddCodeCpp("   oBuilder.doBuild(valueString);");
+            this.AddCodeCpp("   oBuilder->doBuild(valueString);");
             this.AddCodeCpp("}");
 
             this.AddCodeCSharp("public void construct(string valueString)");
@@ -1287,10 +1287,10 @@ namespace PatternExpert.Content.Patterns
             strCommon += "\n\nThe builder returns the key to the director.";
             this.AddDescr1(strCommon);
 
-            this.AddCodeCpp("   oProduct->setHeightWidth(iVal,iSingleDigitNumber);");
+            this.AddCodeCpp("   oproduct->setHeightWidth(iVal,iSingleDigitNumber);");
             this.AddCodeCpp("...");
-            this.AddCodeCpp("   oProduct->setPosition(iVal,iSingleDigitNumber);");
-            this.AddCodeCpp("   iResult = oProduct->getKey();");
+            this.AddCodeCpp("   oproduct->setPosition(iVal,iSingleDigitNumber);");
+            this.AddCodeCpp("   iResult = oproduct->getKey();");
 
             this.AddCodeCSharp("   oProduct.setHeightWidth(iVal,iSingleDigitNumber);");
             this.AddCodeCSharp("...");
@@ -1305,7 +1305,7 @@ namespace PatternExpert.Content.Patterns
             this.AddDescr1("The 'director' can then call the builder to get the 'key', or result ");
             this.AddDescr1("that was given to it when the director was created.");
 
-            this.AddCodeCpp("void director::getResult(void)");
+            this.AddCodeCpp("int director::getResult(void)");
             this.AddCodeCpp("{");
             this.AddCodeCpp("   int res = 0;");
             this.AddCodeCpp("   if (oBuilder != 0)  // Make sure we have a builder, else exit");
