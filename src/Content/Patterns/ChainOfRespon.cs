@@ -122,6 +122,7 @@ namespace PatternExpert.Content.Patterns
          sCode += "// ==========================================\n";
          sCode += "\n";
          sCode += "#include <stdio.h>\n";
+         sCode += "#include \"Ichain.h\"\n";
          sCode += "\n";
          sCode += "// File: Ichain.cpp\n";
          sCode += sHeader;
@@ -257,6 +258,7 @@ namespace PatternExpert.Content.Patterns
          sCode += "// ==========================================\n";
          sCode += "\n";
          sCode += "#include <stdio.h>\n";
+         sCode += "#include \"Ihandler.h\"\n";
          sCode += "// File: Ihandler.cpp\n";
          sCode += sHeader;
          sCode += "\n";
@@ -322,7 +324,7 @@ namespace PatternExpert.Content.Patterns
          AddCodeCpp("...");
          AddCodeCpp("  void chainedEvent(int evtID);  // Get an event");
          AddCodeCpp("};");
-         AddCodeCSharp("class classOne : public Ihandler, public Ichain");
+         AddCodeCSharp("class classOne : Ihandler, Ichain");
          AddCodeCSharp("{");
          AddCodeCSharp("...");
          AddCodeCSharp("  public void chainedEvent(int evtID) ...  // Get an event");
@@ -361,6 +363,7 @@ namespace PatternExpert.Content.Patterns
          sCode += "{\n";
          sCode += "public:\n";
          sCode += "\tclassOne(void);\n";
+         sCode += "\tclassOne(int evtID, char *name);\n";
          sCode += "\t~classOne(void);\n";
          sCode += "\n";
          sCode += "\t// Subclassed from 'Ichain'\n";
@@ -497,7 +500,7 @@ namespace PatternExpert.Content.Patterns
          sCode += "\t\t\t}\n";
          sCode += "\t\t}\n";
          sCode += "\n";
-         sCode += "\t\tpublic void setSuccessor(chain succ) \n";
+         sCode += "\t\tpublic void setSuccessor(Ichain succ) \n";
          sCode += "\t\t{ \n";
          sCode += "\t\t\tConsole.WriteLine(\"classOne.setSuccessor called with '\" + succ.ToString() + \"'\");\n";
          sCode += "\t\t\tmSuccessor = succ;\n";
@@ -505,7 +508,7 @@ namespace PatternExpert.Content.Patterns
          sCode += "\n";
          sCode += "\t\tprivate int mEventID; // Event we handle, all others are passed along\n";
          sCode += "\t\tprivate string\tmName;\n";
-         sCode += "\t\tprotected chain mSuccessor;\n";
+         sCode += "\t\tprotected Ichain mSuccessor;\n";
          sCode += "\t}\n";
          sCode += "}\n";
          sCode += "\n";
@@ -556,7 +559,7 @@ namespace PatternExpert.Content.Patterns
          sCode += "#pragma once\n";
          sCode += "#include <string.h>\n";
          sCode += "\n";
-         sCode += "#include \"Ichain.h\"\n";
+         sCode += "#include \"Ihandler.h\"\n";
          sCode += "#include \"Ichain.h\"\n";
          sCode += "\n";
          sCode += "// File: classTwo.h\n";
@@ -569,6 +572,7 @@ namespace PatternExpert.Content.Patterns
          sCode += "{\n";
          sCode += "public:\n";
          sCode += "\tclassTwo(void);\n";
+         sCode += "\tclassTwo(int evtID, char *name);\n";
          sCode += "\t~classTwo(void);\n";
          sCode += "\n";
          sCode += "\t// Subclassed from 'Ichain'\n";
@@ -584,6 +588,10 @@ namespace PatternExpert.Content.Patterns
          sCode += "// ==========================================\n";
          sCode += "\n";
          sCode += "#include <stdio.h>\n";
+         sCode += "#include <stdlib.h>\n";
+         sCode += "#include <string.h>\n";
+         sCode += "\n";
+         sCode += "#include \"classTwo.h\"\n";
          sCode += "// File: classTwo.cpp\n";
          sCode += sHeader;
          sCode += "\n";
@@ -693,7 +701,7 @@ namespace PatternExpert.Content.Patterns
          sCode += "\t\t\t}\n";
          sCode += "\t\t}\n";
          sCode += "\n";
-         sCode += "\t\tpublic void setSuccessor(chain succ) \n";
+         sCode += "\t\tpublic void setSuccessor(Ichain succ) \n";
          sCode += "\t\t{ \n";
          sCode += "\t\t\tConsole.WriteLine(\"classTwo.setSuccessor called with '\" + succ.ToString() + \"'\");\n";
          sCode += "\t\t\tmSuccessor = succ;\n";
@@ -701,7 +709,7 @@ namespace PatternExpert.Content.Patterns
          sCode += "\n";
          sCode += "\t\tprivate int mEventID; // Event we handle, all others are passed along\n";
          sCode += "\t\tprivate string\tmName;\n";
-         sCode += "\t\tprotected chain mSuccessor;\n";
+         sCode += "\t\tprotected Ichain mSuccessor;\n";
          sCode += "\t}\n";
          sCode += "}\n";
          sCode += "\n";
@@ -859,7 +867,7 @@ namespace PatternExpert.Content.Patterns
          AddCodeCSharp(" ");
          AddCodeCSharp("// Create the classes, use names to tell them apart");
          AddCodeCSharp("   one = new classOne(1,\"one\");");
-         AddCodeCSharp("   two = new classOne(2,\"two\");");
+         AddCodeCSharp("   two = new classTwo(2,\"two\");");
          DoneWorkPage();
 
          // ===== Define the interaction between classes ====================
@@ -927,7 +935,7 @@ namespace PatternExpert.Content.Patterns
          sDescr += "classOne.chainedEvent called with 1\n";
          sDescr += "...classOne.chainedEvent handles 1\n";
          sDescr += "classTwo.chainedEvent called with 2\n";
-         sDescr += "...classTwo.chainedEvent handled 2\n";
+         sDescr += "...classTwo.chainedEvent handles 2\n";
          sDescr += "\n";
          sDescr += "Press an key to quit...\n";
          sDescr += "\n";
