@@ -401,7 +401,7 @@ namespace PatternExpert.Content.Patterns
 
             AddCodeCSharp("   public virtual void execute() ...");
             AddCodeCSharp("...");
-            AddCodeCSharp("   protected rReceiver   moRec;");
+            AddCodeCSharp("   protected receiver   moRec;");
             AddCodeCSharp("   protected int   miCmdID;");
 
             DoneExplainPage();
@@ -513,8 +513,8 @@ namespace PatternExpert.Content.Patterns
                 "void concreteCommand::execute(void)\n" +
                 "{\n" +
                 "	printf(\"concreteCommand execute called\\n\");\n" +
-                "	if (moRec != null)\n" +
-                "		moRec.execute(miCmdID);\n" +
+                "	if (moRec != 0)\n" +
+                "		moRec->execute(miCmdID);\n" +
                 "}\n" +
                 "\n" +
                 "void concreteCommand::undo(void)\n" +
@@ -554,8 +554,8 @@ namespace PatternExpert.Content.Patterns
                 "	public override void execute()\n" +
                 "	{\n" +
                 "		Console.WriteLine(\"concreteCommand execute called, execute the command\");\n" +
-                "		if (moReceiver != null)\n" +
-                "			moReceiver.execute(miCmdID);\n" +
+                "		if (moRec != null)\n" +
+                "			moRec.execute(miCmdID);\n" +
                 "	}\n" +
                 "\n" +
                 "	public override void undo()\n" +
@@ -680,7 +680,7 @@ namespace PatternExpert.Content.Patterns
                 "	printf(\"invoker destructor called\\n\");\n" +
                 "}\n" +
                 "\n" +
-                "void invoker::issueCommand(undocommand *oCmd)\n" +
+                "void invoker::issueCommand(command *oCmd)\n" +
                 "{\n" +
                 "	int i;\n" +
                 "\n" +
@@ -776,7 +776,7 @@ namespace PatternExpert.Content.Patterns
                 "	cmdStackRec *oRec;\n" +
                 "	command *cmd;\n" +
                 "\n" +
-                "	printf(\"invoker redo called\");\n" +
+                "	printf(\"invoker redo called\\n\");\n" +
                 "	ShowStacks(\"before\");\n" +
                 "\n" +
                 "	if ((!bSupportRedo) || (redoStack == NULL))\n" +
@@ -942,7 +942,7 @@ namespace PatternExpert.Content.Patterns
                 "\n" +
                 "		public void redo()\n" +
                 "		{\n" +
-                "			undocommand cmd;\n" +
+                "			command cmd;\n" +
                 "\n" +
                 "			Console.WriteLine(\"invoker redo called\");\n" +
                 "			ShowStacks(\"before\");\n" +
@@ -1017,7 +1017,7 @@ namespace PatternExpert.Content.Patterns
             AddCodeCpp("   void issueCommand(command *oCmd);");
             AddCodeCpp("...");
             AddCodeCpp("private:");
-            AddCodeCpp("   cmdStackRec *undoStack");
+            AddCodeCpp("   cmdStackRec *undoStack;");
             AddCodeCpp("   cmdStackRec *redoStack;");
 
             AddCodeCSharp("   public void issueCommand(command oCmd) ...");
@@ -1248,13 +1248,13 @@ namespace PatternExpert.Content.Patterns
                 "from 1 to 3.\n\nWe then issue the command and walk into the call to see how it is handled.";
             AddDescr1(descr1);
 
-            AddCodeCpp("concreteUndoCommand   *oCmd1, *oCmd2, *oCmd3;");
+            AddCodeCpp("concreteCommand   *oCmd1, *oCmd2, *oCmd3;");
             AddCodeCpp("   ");
             AddCodeCpp("oCmd1 = new concreteCommand();  // Create command");
             AddCodeCpp("oCmd1->set(oReceiver,1);   // Setup");
             AddCodeCpp("oInvoker->issueCommand(oCmd1);   // Issue the command");
 
-            AddCodeCSharp("concreteUndoCommand   oCmd1, oCmd2, oCmd3;");
+            AddCodeCSharp("concreteCommand   oCmd1, oCmd2, oCmd3;");
             AddCodeCSharp("   ");
             AddCodeCSharp("oCmd1 = new concreteCommand();  // Create command");
             AddCodeCSharp("oCmd1.set(oReceiver,1);   // Setup");
@@ -1290,11 +1290,11 @@ namespace PatternExpert.Content.Patterns
 
             AddCodeCpp("// Issue Redo, it knows what was undone last if no new command");
             AddCodeCpp("// has come in after the last undo or redo");
-            AddCodeCpp("oUndoInvoker->redo();   // redo for command 2");
+            AddCodeCpp("oInvoker->redo();   // redo for command 2");
 
             AddCodeCSharp("// Issue Redo, it knows what was undone last if no new command");
             AddCodeCSharp("// has come in after the last undo or redo");
-            AddCodeCSharp("oUndoInvoker.redo();   // redo for command 2");
+            AddCodeCSharp("oInvoker.redo();   // redo for command 2");
 
             DoneWorkPage();
 
