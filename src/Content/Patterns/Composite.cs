@@ -488,7 +488,7 @@ namespace PatternExpert.Content.Patterns
       AddCodeCpp(@"  ~composite(void);");
       AddCodeCSharp(@"public class composite : component");
       AddCodeCSharp(@"{");
-      AddCodeCSharp(@"   public composite() ...");
+      AddCodeCSharp(@"   public composite(string compName) ...");
 
       // Descr now describes 'composite'. It is used in both Fmt3 and the composite C# text that
       // follows.
@@ -962,9 +962,9 @@ namespace PatternExpert.Content.Patterns
       AddCodeCpp(@"leaf   *w1, *w2;");
       AddCodeCpp(@" ");
       // In this verbatim string, "" stands for one quote character, so the page shows new
-      // leaf("firstLeaf ").
-      AddCodeCpp(@"w1 = new leaf(""firstLeaf "");   w1->setWord(""leaf "");");
-      AddCodeCpp(@"w2 = new leaf(""secondLeaf "");   w2->setWord(""objects "");");
+      // leaf("firstLeaf").
+      AddCodeCpp(@"w1 = new leaf(""firstLeaf"");   w1->setWord(""leaf"");");
+      AddCodeCpp(@"w2 = new leaf(""secondLeaf"");   w2->setWord(""objects"");");
 
       AddCodeCSharp(@"leaf   w1, w2;");
       AddCodeCSharp(@" ");
