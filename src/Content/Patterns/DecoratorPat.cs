@@ -78,13 +78,13 @@ namespace PatternExpert.Content.Patterns
             AddCodeCpp("public:");
             AddCodeCpp("...");
             AddCodeCpp("  // Write data into file");
-            AddCodeCpp("  virtual void write(long id, void *pData, long iLength) = 0;");
+            AddCodeCpp("  virtual void writefile(FILE *id, void *pData, long iLength) = 0;");
 
             AddCodeCSharp("public interface Icomponent");
             AddCodeCSharp("{");
             AddCodeCSharp("...");
             AddCodeCSharp("  // Write data into file");
-            AddCodeCSharp("  void write(Stream id, byte[] pData, int iLength) ...");
+            AddCodeCSharp("  void writefile(Stream id, byte[] pData, int iLength) ...");
 
             // d holds the comment banner that is placed at the top of each listing of one class.
             // It is rebuilt for every class before that class's listings use it.
@@ -140,6 +140,7 @@ namespace PatternExpert.Content.Patterns
             c += "";c += "\n";
             c += "// ==========================================";c += "\n";
             c += "";c += "\n";
+            c += "#include <stdio.h>";c += "\n";
             c += "#include \"Icomponent.h\"";c += "\n";
             c += "";c += "\n";
             c += "// File: Icomponent.cpp";c += "\n";
@@ -171,11 +172,8 @@ namespace PatternExpert.Content.Patterns
             c += "// File: Icomponent.cs";c += "\n";
             c += d;
             c += "";c += "\n";
-            c += "public class Icomponent";c += "\n";
+            c += "public interface Icomponent";c += "\n";
             c += "{";c += "\n";
-            c += "	public Icomponent()";c += "\n";
-            c += "	{";c += "\n";
-            c += "	}";c += "\n";
             c += "";c += "\n";
             c += "	// Open a created file, Returns unique ID, negative for error";c += "\n";
             c += "	Stream openfile(string name);";c += "\n";
@@ -298,7 +296,7 @@ namespace PatternExpert.Content.Patterns
             c += "	printf(str);";c += "\n";
             c += "	// Open for read and write";c += "\n";
             c += "	fp = fopen(name,\"wb\");";c += "\n";
-            c += "	return (long)fp;";c += "\n";
+            c += "	return fp;";c += "\n";
             c += "}";c += "\n";
             c += "";c += "\n";
             c += "// Write data into file";c += "\n";
@@ -318,7 +316,7 @@ namespace PatternExpert.Content.Patterns
             c += "}";c += "\n";
             c += "";c += "\n";
             c += "// Close a file";c += "\n";
-            c += "void component::closefile(long id)";c += "\n";
+            c += "void component::closefile(FILE *id)";c += "\n";
             c += "{";c += "\n";
             c += "	printf(\"component closefile called\\n\");";c += "\n";
             c += "	fclose((FILE *)id);";c += "\n";
@@ -564,7 +562,7 @@ namespace PatternExpert.Content.Patterns
             c += "}";c += "\n";
             c += "";c += "\n";
             c += "// Select which component is to be 'decorated'";c += "\n";
-            c += "vvoid decorator::set(Icomponent *component) ";c += "\n";
+            c += "void decorator::set(Icomponent *component) ";c += "\n";
             c += "{";c += "\n";
             c += "	printf(\"decorator set called\\n\");";c += "\n";
             c += "	oComponent = component; ";c += "\n";
@@ -649,7 +647,7 @@ namespace PatternExpert.Content.Patterns
             c += "	{";c += "\n";
             c += "		Console.WriteLine(\"decorator.closefile called, passthru\");";c += "\n";
             c += "		if (oComponent != null)";c += "\n";
-            c += "			oComponent.close(id);";c += "\n";
+            c += "			oComponent.closefile(id);";c += "\n";
             c += "	}";c += "\n";
             c += "";c += "\n";
             c += "	// Select which component is to be 'decorated'";c += "\n";
@@ -686,7 +684,7 @@ namespace PatternExpert.Content.Patterns
             AddCodeCSharp("public class decorator : Icomponent");
             AddCodeCSharp("...");
             AddCodeCSharp("   // Select which component is to be 'decorated'");
-            AddCodeCSharp("   public void set(component component) ...");
+            AddCodeCSharp("   public void set(Icomponent component) ...");
             AddCodeCSharp("private Icomponent	oComponent;");
 
             DoneExplainPage();
@@ -957,10 +955,10 @@ namespace PatternExpert.Content.Patterns
             AddDescr1(c);
 
             AddCodeCpp("// Open a created file");
-            AddCodeCpp("undecorated = undecoratedComponent->open(\"undecoratedData.txt\");");
+            AddCodeCpp("undecorated = undecoratedComponent->openfile(\"undecoratedData.txt\");");
             AddCodeCpp("decorated = myDecorator->openfile(\"decoratedData.txt\");");
 
-            AddCodeCSharp("undecorated = undecoratedComponent.open(\"undecoratedData.txt\");");
+            AddCodeCSharp("undecorated = undecoratedComponent.openfile(\"undecoratedData.txt\");");
             AddCodeCSharp("decorated = myDecorator.openfile(\"decoratedData.txt\");");
 
             DoneWorkPage();
@@ -981,13 +979,13 @@ namespace PatternExpert.Content.Patterns
             AddCodeCpp("...");
             AddCodeCpp("// Write data into file");
             AddCodeCpp("undecoratedComponent->writefile(undecorated,&testData,sizeof(long));");
-            AddCodeCpp("myDecorator->write(decorated,&testData,sizeof(long));");
+            AddCodeCpp("myDecorator->writefile(decorated,&testData,sizeof(long));");
 
             AddCodeCSharp("byte[] testData = new byte[] {0, 1, 2, 3, 4, 5};");
             AddCodeCSharp("...");
             AddCodeCSharp("// Write data into file");
-            AddCodeCSharp("undecoratedComponent.>writefile(undecorated,testData,testData.Length);");
-            AddCodeCSharp("myDecorator.write(decorated,testData,testData.Length);");
+            AddCodeCSharp("undecoratedComponent.writefile(undecorated,testData,testData.Length);");
+            AddCodeCSharp("myDecorator.writefile(decorated,testData,testData.Length);");
 
             DoneWorkPage();
 
