@@ -222,6 +222,8 @@ namespace PatternExpert
 					// end in "called", and the watch page results text copies that wording.
 					strText =
 						"\n" +
+						"using System;\n" +
+						"\n" +
 						"// File: firstComplexAPI.cs\n" +
 						strInfo +
 						"\n" +
