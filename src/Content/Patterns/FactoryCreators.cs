@@ -521,7 +521,7 @@ namespace PatternExpert.Content.Patterns
             AddCodeCpp("  IProduct *createProduct(long which);");
             AddCodeCpp("};");
 
-            AddCodeCSharp("public class creatorOne : creator");
+            AddCodeCSharp("public class creatorOne : ICreator");
             AddCodeCSharp("{");
             AddCodeCSharp("public creatorOne() ...");
             AddCodeCSharp("// Create a product");
@@ -648,7 +648,7 @@ namespace PatternExpert.Content.Patterns
             c += "\n";
             c += "#include <stdio.h>\n";
             c += "\n";
-            c += "// File: creatorTwo.h\n";
+            c += "// File: creatorTwo.cpp\n";
             c += e;
             c += "\n";
             c += "#include \"creatorTwo.h\"\n";
@@ -738,6 +738,7 @@ namespace PatternExpert.Content.Patterns
             c += "\t{\n";
             c += "\t\tpublic creatorTwo()\n";
             c += "\t\t{\n";
+            c += "\t\t\tConsole.WriteLine(\"creatorTwo constructor called\");\n";
             c += "\t\t}\n";
             c += "\n";
             c += "\t\t// Create a product\n";
@@ -845,6 +846,7 @@ namespace PatternExpert.Content.Patterns
             c += "// ==========================================\n";
             c += "\n";
             c += "#include <stdio.h>\n";
+            c += "#include <stdlib.h>\n";
             c += "\n";
             c += "// File: factoryC.cpp\n";
             c += d;
@@ -1046,7 +1048,7 @@ namespace PatternExpert.Content.Patterns
 
             AddCodeCSharp("for (i=0; i < mlist.Count; i++)");
             AddCodeCSharp("{");
-            AddCodeCSharp("   creator = (creator)mlist[i];");
+            AddCodeCSharp("   creator = (ICreator)mlist[i];");
             AddCodeCSharp("   // See if can get a product");
             AddCodeCSharp("   product = creator.createProduct(whichProduct);");
             AddCodeCSharp("   if (product != null)");
