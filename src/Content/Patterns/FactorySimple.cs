@@ -84,11 +84,11 @@ namespace PatternExpert.Content.Patterns
             AddCodeCpp("class IProduct");
             AddCodeCpp("{");
             AddCodeCpp("public:");
-            AddCodeCpp("  product(void);");
-            AddCodeCpp("  ~product(void);");
+            AddCodeCpp("  IProduct(void);");
+            AddCodeCpp("  ~IProduct(void);");
             AddCodeCpp("  virtual void printMessage(char *msg) = 0;");
 
-            AddCodeCSharp("public interface product");
+            AddCodeCSharp("public interface IProduct");
             AddCodeCSharp("{");
             AddCodeCSharp(" void printMessage(string msg);");
 
@@ -932,10 +932,10 @@ namespace PatternExpert.Content.Patterns
             AddDescr1("Call a method in the product.");
             AddCodeCpp("...");
             AddCodeCpp("// Print our message");
-            AddCodeCpp("myProduct->printMessage(\"asked for factoryP::Prod1\");");
+            AddCodeCpp("myProduct->printMessage(\"asked for productType.Prod1\");");
 
             AddCodeCSharp("// Print our message");
-            AddCodeCSharp("myProduct.printMessage(\"asked for productType::Prod1\");");
+            AddCodeCSharp("myProduct.printMessage(\"asked for productType.Prod1\");");
             AddCodeCpp("...");
 
             DoneWorkPage();
