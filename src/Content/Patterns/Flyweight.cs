@@ -286,11 +286,9 @@ namespace PatternExpert.Content.Patterns {
             srcCpp += "\n";
             srcCpp += "void sharedFlyweight::print(ExtrinsicContext *context)\n";
             srcCpp += "{\n";
-            // The opening quote printed here, and the closing quote on the unshared version, are
-            // what wrap the context name in the expected output.
             srcCpp += "\tprintf(\"sharedFlyweight print called '\");\n";
             srcCpp += "\tprintf(context->name);\n";
-            srcCpp += "\tprintf(\"\\n\");\n";
+            srcCpp += "\tprintf(\"'\\n\");\n";
             srcCpp += "\tprintf(\"...sharedFlyweight uses very limited internal state\\n\");\n";
             srcCpp += "}\n";
             srcCpp += "\n";
@@ -621,6 +619,7 @@ namespace PatternExpert.Content.Patterns {
 
             srcCSharp = "\n";
             srcCSharp += "using System;\n";
+            srcCSharp += "using System.Collections;\n";
             srcCSharp += "\n";
             srcCSharp += "// File: flyweightFactory.cs\n";
             srcCSharp += srcCommon;
