@@ -249,11 +249,11 @@ namespace PatternExpert.Content.Patterns
             AddCodeCpp("   elementType eType;   // Object type, Verb or Object or Value");
             AddCodeCpp("   expressionType eVerb;   // Verb");
             AddCodeCpp("   int iData;      // Additional info use about the object or Value");
-            AddCodeCpp("   ElementRec next;    // Next in the list");
+            AddCodeCpp("   ElementRec *next;    // Next in the list");
             AddCodeCpp("}ElementRec;");
             // The C# fragment shows ElementRec as a class with a constructor, and the walkthrough
             // builds elements through that constructor with three arguments: type, verb and data.
-            AddCodeCSharp("public class ElementRec {)");
+            AddCodeCSharp("public class ElementRec {");
             AddCodeCSharp("   public ElementRec() ...");
             AddCodeCSharp("   public elementType eType;");
             AddCodeCSharp("   public expressionType eVerb;");
@@ -365,8 +365,8 @@ namespace PatternExpert.Content.Patterns
             sCode += "\n";
             sCode += "\t\t\t\t\tbHandled = true;\n";
             sCode += "\t\t\t\t\tprintf(\"expressionAdd.handleExpression called\\n\");\n";
-            sCode += "\t\t\t\t\tiVal1 = (int)(wk1->pData);\n";
-            sCode += "\t\t\t\t\tiVal2 = (int)(wk2->pData);\n";
+            sCode += "\t\t\t\t\tiVal1 = wk1->iData;\n";
+            sCode += "\t\t\t\t\tiVal2 = wk2->iData;\n";
             sCode += "\t\t\t\t\tiResult = iVal1 + iVal2;\n";
             sCode += "\n";
             sCode += "\t\t\t\t\t// Remove first record from the stack   wk1\n";
@@ -378,7 +378,7 @@ namespace PatternExpert.Content.Patterns
             // records are released. The head then moves to this rewritten record.
             sCode += "\t\t\t\t\twk3->iType = ele_val;\n";
             sCode += "\t\t\t\t\twk3->iVerb = expr_None;\n";
-            sCode += "\t\t\t\t\twk3->pData = (void *)iResult;\n";
+            sCode += "\t\t\t\t\twk3->iData = iResult;\n";
             sCode += "\t\t\t\t\tprintf(\"expressionAdd, result = %d\\n\", iResult);\n";
             sCode += "\n";
             sCode += "\t\t\t\t\t// Point start of stack to new position\n";
@@ -463,8 +463,8 @@ namespace PatternExpert.Content.Patterns
             sCode += "\n";
             sCode += "\t\t\t\tConsole.WriteLine(\"expressionAdd.handleExpression called\");\n";
             sCode += "\t\t\t\tbHandled = true;\n";
-            sCode += "\t\t\t\tiVal1 = elem0.pData;\n";
-            sCode += "\t\t\t\tiVal2 = elem1.pData;\n";
+            sCode += "\t\t\t\tiVal1 = elem0.iData;\n";
+            sCode += "\t\t\t\tiVal2 = elem1.iData;\n";
             sCode += "\t\t\t\tiResult = iVal1 + iVal2;\n";
             sCode += "\n";
             sCode += "\t\t\t\t// Change third record from Verb to integer with result\n";
@@ -581,8 +581,8 @@ namespace PatternExpert.Content.Patterns
             sCode += "\n";
             sCode += "\t\t\t\t\tbHandled = true;\n";
             sCode += "\t\t\t\t\tprintf(\"expressionSubtract.handleExpression called\\n\");\n";
-            sCode += "\t\t\t\t\tiVal1 = (int)(wk1->pData);\n";
-            sCode += "\t\t\t\t\tiVal2 = (int)(wk2->pData);\n";
+            sCode += "\t\t\t\t\tiVal1 = wk1->iData;\n";
+            sCode += "\t\t\t\t\tiVal2 = wk2->iData;\n";
             // wk1 is the head record, so the head value is the left operand of the subtraction.
             // With 16 at the head and 7 next, the result is 9.
             sCode += "\t\t\t\t\tiResult = iVal1 - iVal2;\n";
@@ -594,7 +594,7 @@ namespace PatternExpert.Content.Patterns
             sCode += "\t\t\t\t\t// Chage third record from Verb to integer with result\n";
             sCode += "\t\t\t\t\twk3->iType = ele_val;\n";
             sCode += "\t\t\t\t\twk3->iVerb = expr_None;\n";
-            sCode += "\t\t\t\t\twk3->pData = (void *)iResult;\n";
+            sCode += "\t\t\t\t\twk3->iData = iResult;\n";
             sCode += "\t\t\t\t\tprintf(\"expressionSubtract, result = %d\\n\", iResult);\n";
             sCode += "\n";
             sCode += "\t\t\t\t\t// Point start of stack to new position\n";
@@ -670,8 +670,8 @@ namespace PatternExpert.Content.Patterns
             sCode += "\n";
             sCode += "\t\t\t\tConsole.WriteLine(\"expressionSubtract.handleExpression called\");\n";
             sCode += "\t\t\t\tbHandled = true;\n";
-            sCode += "\t\t\t\tiVal1 = elem0.pData;\n";
-            sCode += "\t\t\t\tiVal2 = elem1.pData;\n";
+            sCode += "\t\t\t\tiVal1 = elem0.iData;\n";
+            sCode += "\t\t\t\tiVal2 = elem1.iData;\n";
             // elem0 is the upper value, so with 16 on top and 7 below it the result is 16 - 7 = 9.
             // Swapping the operands would give -7.
             sCode += "\t\t\t\tiResult = iVal1 - iVal2;\n";
@@ -780,7 +780,7 @@ namespace PatternExpert.Content.Patterns
             sCode += "\n";
             sCode += "\t\t\t\tbHandled = true;\n";
             sCode += "\t\t\t\tprintf(\"expressionPrint.handleExpression called\\n\");\n";
-            sCode += "\t\t\t\tiResult = (int)(wk1->pData);\n";
+            sCode += "\t\t\t\tiResult = wk1->iData;\n";
             sCode += "\n";
             sCode += "\t\t\t\t// Remove first record from the stack   wk1\n";
             sCode += "\t\t\t\tfree(wk1);\n";
@@ -864,7 +864,7 @@ namespace PatternExpert.Content.Patterns
             sCode += "\t\t\t\tbHandled = true;\n";
             // On a match nothing is pushed back, so the value and the print verb are both
             // consumed. In the sample this empties the stack and ends interpretation.
-            sCode += "\t\t\t\tiResult = elem0.pData;\n";
+            sCode += "\t\t\t\tiResult = elem0.iData;\n";
             sCode += "\t\t\t\tConsole.WriteLine(\"expressionPrint, result to print is \" + iResult.ToString());\n";
             sCode += "\n";
             sCode += "\t\t\t}\n";
@@ -970,7 +970,7 @@ namespace PatternExpert.Content.Patterns
             sCode += "}\n";
             sCode += "\n";
             sCode += "// Register a new expression handler, checked in the order they are registered\n";
-            sCode += "void interpreter::registerExpression(expressionHandler *oHandler)\n";
+            sCode += "void interpreter::registerExpression(IExpressionHandler *oHandler)\n";
             sCode += "{\n";
             sCode += "\tExprRec *expRec, *ckRec;\n";
             sCode += "\n";
@@ -1107,8 +1107,8 @@ namespace PatternExpert.Content.Patterns
             "This way the caller can order the expression handlers in any order that they want.";
             AddDescr1(sWhy);
             AddCodeCpp("// Register a new expression handler, checked in the order they are registered");
-            AddCodeCpp("   void registerExpression(expressionHandler *oHandler);");
-            AddCodeCSharp("   public void registerExpression(expressionHandler oHandler) ...");
+            AddCodeCpp("   void registerExpression(IExpressionHandler *oHandler);");
+            AddCodeCSharp("   public void registerExpression(IExpressionHandler oHandler) ...");
             DoneExplainPage();
             CreateExplainPage();
             sWhy = "The second routine is 'interprete'. \n\n" +
@@ -1216,9 +1216,7 @@ namespace PatternExpert.Content.Patterns
             sCode += "\t\tcmd = (ElementRec *)malloc(sizeof(ElementRec));\n";
             sCode += "\t\tcmd->iType = ele_Verb; cmd->iVerb = expr_Print; cmd->iData = 0;\n";
             sCode += "\t\tcmd->next = myStack; myStack = cmd;\n";
-            // This printf ends with an n not preceded by a backslash, and it stays part of the
-            // displayed text as written.
-            sCode += "\t\tprintf(\"ElementRec, ele_Verb, expr_Print, 0\\n\");n";
+            sCode += "\t\tprintf(\"ElementRec, ele_Verb, expr_Print, 0\\n\");\n";
             sCode += "\t\t// stack holds:  print\n";
             sCode += "\n";
             sCode += "\t\tcmd = (ElementRec *)malloc(sizeof(ElementRec));\n";
@@ -1267,7 +1265,7 @@ namespace PatternExpert.Content.Patterns
             // reproduces.
             sCode = "\n";
             sCode += "using System;\n";
-            sCode += "using System.Collections.Generic;\n";
+            sCode += "using System.Collections;\n";
             sCode += "using System.Linq;\n";
             sCode += "using System.Text;\n";
             sCode += "\n";
@@ -1367,9 +1365,9 @@ namespace PatternExpert.Content.Patterns
             AddCodeCpp("expressionAdd *oExpressionAdd;");
             AddCodeCpp("expressionPrint *oExpressionPrint;");
             AddCodeCpp("  ");
-            AddCodeCpp("expressionSubtract oExpressionSubtract;");
-            AddCodeCpp("expressionAdd oExpressionAdd;");
-            AddCodeCpp("expressionPrint oExpressionPrint;");
+            AddCodeCpp("oExpressionSubtract = new expressionSubtract();");
+            AddCodeCpp("oExpressionAdd = new expressionAdd();");
+            AddCodeCpp("oExpressionPrint = new expressionPrint();");
             AddCodeCSharp("expressionSubtract oExpressionSubtract;");
             AddCodeCSharp("expressionAdd oExpressionAdd;");
             AddCodeCSharp("expressionPrint oExpressionPrint;");
@@ -1378,21 +1376,21 @@ namespace PatternExpert.Content.Patterns
             AddCodeCSharp("oExpressionAdd = new expressionAdd();");
             AddCodeCSharp("oExpressionPrint = new expressionPrint();");
             DoneWorkPage();
-            // This step shows the interpreter being created and the handlers registered. Their
-            // order on this page is what the reader sees for the registration step.
+            // This step shows the interpreter being created and the handlers registered, in the
+            // order the listings register them.
             CreateWorkPage();
             sWhy = "WATCHING IT WORK - step 2\n\n" +
             "Now, we create the 'interpreter' object and then register all the expression handlers with it.";
             AddDescr1(sWhy);
             AddCodeCpp("interpreter   *oInterpreter;");
             AddCodeCpp("  ");
-            AddCodeCpp("oInterpreter->registerExpression(oExpressionSubtract);");
             AddCodeCpp("oInterpreter->registerExpression(oExpressionAdd);");
+            AddCodeCpp("oInterpreter->registerExpression(oExpressionSubtract);");
             AddCodeCpp("oInterpreter->registerExpression(oExpressionPrint);");
             AddCodeCSharp("interpreter   oInterpreter;");
             AddCodeCSharp("  ");
-            AddCodeCSharp("oInterpreter.registerExpression(oExpressionSubtract);");
             AddCodeCSharp("oInterpreter.registerExpression(oExpressionAdd);");
+            AddCodeCSharp("oInterpreter.registerExpression(oExpressionSubtract);");
             AddCodeCSharp("oInterpreter.registerExpression(oExpressionPrint);");
             DoneWorkPage();
             CreateWorkPage();
