@@ -239,7 +239,7 @@ namespace PatternExpert.Content.Patterns
             wrkDetail10 = wrkDetail10 + "\t\t\tConsole.WriteLine(\"baseColleague.notify called\");\n";
             wrkDetail10 = wrkDetail10 + "\t\t}\n";
             wrkDetail10 = wrkDetail10 + "\n";
-            wrkDetail10 = wrkDetail10 + "\t\tprotected mediator oMed;\n";
+            wrkDetail10 = wrkDetail10 + "\t\tprotected baseMediator oMed;\n";
             wrkDetail10 = wrkDetail10 + "\t\tprotected int iCollegueID;\n";
             wrkDetail10 = wrkDetail10 + "\t}\n";
             wrkDetail10 = wrkDetail10 + "}\n";
@@ -512,7 +512,7 @@ namespace PatternExpert.Content.Patterns
             wrkDetail10 = wrkDetail10 + "{\n";
             wrkDetail10 = wrkDetail10 + "\tChangedEvent *evt;\n";
             wrkDetail10 = wrkDetail10 + "\n";
-            wrkDetail10 = wrkDetail10 + "\tprintf(\"colleague2 constructor called with '%s'\\n\",name)\n";
+            wrkDetail10 = wrkDetail10 + "\tprintf(\"colleague2 constructor called with '%s'\\n\",name);\n";
             wrkDetail10 = wrkDetail10 + "\t// Tell whoever want to know, that this list added a new item\n";
             wrkDetail10 = wrkDetail10 + "\t// They might want to hilite or unhilite something\n";
             wrkDetail10 = wrkDetail10 + "\tevt = (ChangedEvent *)malloc(sizeof(ChangedEvent));\n";
@@ -928,12 +928,12 @@ namespace PatternExpert.Content.Patterns
             wrkDetail10 = wrkDetail10 + "\tvirtual void additionalChange(ChangedEvent *pRec, baseColleague *colleague) = 0;\n";
             wrkDetail10 = wrkDetail10 + "\n";
             wrkDetail10 = wrkDetail10 + "\t// Mediator notified of a change\n";
-            wrkDetail10 = wrkDetail10 + "\tvirtual void change(ChangedEvent *pRec) = 0;\n";
+            wrkDetail10 = wrkDetail10 + "\tvirtual void change(ChangedEvent *pRec, baseColleague *colleague);\n";
             wrkDetail10 = wrkDetail10 + "\n";
             wrkDetail10 = wrkDetail10 + "\tvirtual void registerCares(eEvtChg_Type evtType, int iID, baseColleague *colleague);\n";
             wrkDetail10 = wrkDetail10 + "\n";
             wrkDetail10 = wrkDetail10 + "private:\n";
-            wrkDetail10 = wrkDetail10 + "\tCaresList *mCaresList\n";
+            wrkDetail10 = wrkDetail10 + "\tCaresList *mCaresList;\n";
             wrkDetail10 = wrkDetail10 + "};\n";
             wrkDetail10 = wrkDetail10 + "\n";
             wrkDetail10 = wrkDetail10 + "} // namespace Patterns\n";
@@ -1044,6 +1044,7 @@ namespace PatternExpert.Content.Patterns
             AddSrcCpp(wrkDetail10, 0);
             wrkDetail10 = "\n";
             wrkDetail10 = wrkDetail10 + "using System;\n";
+            wrkDetail10 = wrkDetail10 + "using System.Collections;\n";
             wrkDetail10 = wrkDetail10 + "\n";
             wrkDetail10 = wrkDetail10 + "// File: baseMediator.cs\n";
             wrkDetail10 = wrkDetail10 + wrkFileName;
@@ -1092,7 +1093,7 @@ namespace PatternExpert.Content.Patterns
             wrkDetail10 = wrkDetail10 + "\t\t\tiWhat = evtType;\n";
             wrkDetail10 = wrkDetail10 + "\t\t\toColleague = colleague;\n";
             wrkDetail10 = wrkDetail10 + "\t\t}\n";
-            wrkDetail10 = wrkDetail10 + "\t\tpublic int iID; // Unique ID of where the change is coming from\n";
+            wrkDetail10 = wrkDetail10 + "\t\tpublic int id; // Unique ID of where the change is coming from\n";
             wrkDetail10 = wrkDetail10 + "\t\tpublic eEvtChg_Type iWhat; // Thye of data and what changed\n";
             wrkDetail10 = wrkDetail10 + "\t\tpublic baseColleague oColleague;\n";
             wrkDetail10 = wrkDetail10 + "\t}\n";
@@ -1159,7 +1160,7 @@ namespace PatternExpert.Content.Patterns
             wrkDetail10 = wrkDetail10 + "\t\t// Passing in iID of zero means do not care about iID.\n";
             wrkDetail10 = wrkDetail10 + "\t\tpublic virtual void registerCares(eEvtChg_Type evtType, int iID, baseColleague colleague)\n";
             wrkDetail10 = wrkDetail10 + "\t\t{\n";
-            wrkDetail10 = wrkDetail10 + "\t\t\tCares oCares\n";
+            wrkDetail10 = wrkDetail10 + "\t\t\tCares oCares;\n";
             wrkDetail10 = wrkDetail10 + "\t\t\tstring str;\n";
             wrkDetail10 = wrkDetail10 + "\t\t\tstr = \"baseMediator.registerCares called, \" + evtType.ToString() +\n";
             // The event type, ID and colleague type name print in that order. This gives
@@ -1279,7 +1280,7 @@ namespace PatternExpert.Content.Patterns
             AddCodeCpp("   mediator(void);");
             AddCodeCpp("   ~mediator(void);");
             AddCodeCpp("// Mediator notified of a change");
-            AddCodeCpp("   void change(ChangedEvent *pRec);");
+            AddCodeCpp("   void additionalChange(ChangedEvent *pRec, baseColleague *colleague);");
             AddCodeCpp("};");
             AddCodeCSharp("public class mediator : baseMediator");
             AddCodeCSharp("{");
@@ -1324,7 +1325,7 @@ namespace PatternExpert.Content.Patterns
             wrkDetail10 = wrkDetail10 + "#include <stdio.h>\n";
             wrkDetail10 = wrkDetail10 + "#include \"mediator.h\"\n";
             wrkDetail10 = wrkDetail10 + "\n";
-            wrkDetail10 = wrkDetail10 + "// File: mediator.h\n";
+            wrkDetail10 = wrkDetail10 + "// File: mediator.cpp\n";
             wrkDetail10 = wrkDetail10 + wrkFileName;
             wrkDetail10 = wrkDetail10 + "\n";
             wrkDetail10 = wrkDetail10 + "namespace Patterns\n";
@@ -1487,7 +1488,7 @@ namespace PatternExpert.Content.Patterns
             wrkDetail10 = wrkDetail10 + "\t\t\t// Create a mediator\n";
             wrkDetail10 = wrkDetail10 + "\t\t\toMediator = new mediator();\n";
             wrkDetail10 = wrkDetail10 + "\n";
-            wrkDetail10 = wrkDetail10 + "\t\t\tcolleague1 oColl1\n";
+            wrkDetail10 = wrkDetail10 + "\t\t\tcolleague1 oColl1;\n";
             wrkDetail10 = wrkDetail10 + "\t\t\tcolleague2 oColl2;\n";
             wrkDetail10 = wrkDetail10 + "\t\t\tcolleague3 oColl3;\n";
             wrkDetail10 = wrkDetail10 + "\n";
@@ -1633,7 +1634,7 @@ namespace PatternExpert.Content.Patterns
             AddDescr1("The 'change' function in the baseMediator is where all the knowledge of all the ");
             AddDescr1("buttons relationships with each other resides. ");
             AddCodeCpp("// Mediator notified of a change");
-            AddCodeCpp("void baseMediator::change(ChangedEvent *pRec)");
+            AddCodeCpp("void baseMediator::change(ChangedEvent *pRec, baseColleague *colleague)");
             // On this page change is shown by its signature only. Its body is on the baseMediator
             // page.
             AddCodeCSharp("public virtual void change(ChangedEvent oRec, baseColleague colleague) ...");
