@@ -117,7 +117,7 @@ namespace PatternExpert.Content.Patterns
       sInterface += "private:\n";
       // This text is shown to learners as source, not compiled by this program, so its content
       // only affects what is displayed.
-      sInterface += "\tvoid *pSavedState\n";
+      sInterface += "\tvoid *pSavedState;\n";
       sInterface += "\tlong signature;\n";
       sInterface += "};\n";
       sInterface += "\n";
@@ -245,7 +245,7 @@ namespace PatternExpert.Content.Patterns
         "\n" +
         "The input object is expected to just contain data and not do any processing or work on the data itself.\n" +
         "\n" +
-        "The memento object does not know or care what data the input object contains./n";
+        "The memento object does not know or care what data the input object contains.\n";
       AddDescr1(sInterface);
       AddCodeCpp("...");
       AddCodeCpp("// Save the state, we do not know what it is but we save it");
@@ -630,6 +630,7 @@ namespace PatternExpert.Content.Patterns
       sInterface += "\t\t\tbWorkBoolean = pRec.bWBoolean;\n";
       sInterface += "\t\t\tstr = \"originator.getCurrentState new state is \" +\n";
       sInterface += "\t\t\t\tiWorkInteger.ToString() + \" and \" + bWorkBoolean.ToString();\n";
+      sInterface += "\t\t\tConsole.WriteLine(str);\n";
       sInterface += "\n";
       sInterface += "\t\t\tif (bDelete)\n";
       sInterface += "\t\t\t{\n";
@@ -683,7 +684,7 @@ namespace PatternExpert.Content.Patterns
       AddCodeCSharp("  ");
       AddCodeCSharp("// Sets the Originator to a previously saved state");
       AddCodeCSharp("// Optionally delete the state after set or not");
-      AddCodeCSharp("  public void setNewState(memento oMemento, boolean bDelete) ...");
+      AddCodeCSharp("  public void setNewState(memento oMemento, bool bDelete) ...");
       AddCodeCSharp("");
       AddCodeCSharp("// Deletes a previously saved state, unused or kept around by the caller");
       AddCodeCSharp("  public void deleteSavedState(memento oMemento) ...");
@@ -775,7 +776,7 @@ namespace PatternExpert.Content.Patterns
       sInterface += "\t// Wait for user to signal they are done\n";
       sInterface += "\tprintf(\"\\nPress an key to quit...\");\n";
       sInterface += "\tgetchar();\n";
-      sInterface += "\treturn 0;n";
+      sInterface += "\treturn 0;\n";
       sInterface += "}\n";
       sInterface += "\n";
       AddSrcCpp(sInterface, 0);
