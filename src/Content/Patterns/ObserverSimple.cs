@@ -1292,7 +1292,7 @@ namespace PatternExpert.Content.Patterns
 			strTemp += "observingA observedChange called, ObserEvt_Change\n";
 			strTemp += "subject getID called, return Patterns.concreteSubject\n";
 			strTemp += "...id = 1, concreteSubject\n";
-			strTemp += "observingB observedChange called\n";
+			strTemp += "observingB observedChange called, ObserEvt_Change\n";
 			strTemp += "subject getID called, return Patterns.concreteSubject\n";
 			strTemp += "...id = 1, concreteSubject\n";
 			strTemp += "\n";
@@ -1316,7 +1316,7 @@ namespace PatternExpert.Content.Patterns
 			strTemp += "...only oObservingB cares\n";
 			strTemp += "subject changeSubject called, ObserEvt_Moved\n";
 			strTemp += "simpleEventArgs constructor called, iEvt of ObserEvt_Moved\n";
-			strTemp += "observingB observedChange called\n";
+			strTemp += "observingB observedChange called, ObserEvt_Moved\n";
 			strTemp += "subject getID called, return Patterns.secondSubject\n";
 			strTemp += "...id = 2, secondSubject\n";
 			strTemp += "\n";
