@@ -130,6 +130,7 @@ namespace PatternExpert.Content.Patterns
 + "\n"
 + "// ==========================================\n"
 + "\n"
++ "#include <stdio.h>\n"
 + "#include \"ICloneable.h\"\n"
 + "\n"
 + "// File: ICloneable.cpp\n"
