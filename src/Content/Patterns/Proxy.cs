@@ -199,7 +199,9 @@ namespace PatternExpert.Content.Patterns
             AddCodeCpp("  // Heavy weight methods");
             AddCodeCpp("  ...");
             AddCodeCpp("};");
-            AddCodeCSharp("public class baseClass");
+            AddCodeCSharp("public interface baseClass");
+            AddCodeCSharp("{");
+            AddCodeCSharp("  ...");
             AddCodeCSharp("}");
             DoneExplainPage();
 
@@ -411,7 +413,7 @@ namespace PatternExpert.Content.Patterns
             AddCodeCpp("   if (oHeavyObject != 0)");
             AddCodeCpp("      oHeavyObject->setHeight(iVal);");
             AddCodeCpp("}");
-            AddCodeCSharp("public override void setHeight(int iVal)");
+            AddCodeCSharp("public void setHeight(int iVal)");
             AddCodeCSharp("{");
             AddCodeCSharp("   iHeight = iVal;   // Save local");
             AddCodeCSharp("   // Call heavy object with the setting if it is around");
