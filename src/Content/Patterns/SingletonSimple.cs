@@ -569,7 +569,7 @@ void MakeWatchPages()
 	"WATCHING IT WORK - results\n" +
 	"\n" +
 	"singleton get Instance called\n" +
-	"no instance created yet, so create one\n" +
+	"create an instance\n" +
 	"singleton constructor called\n" +
 	"singleton get Instance called\n" +
 	"return the already created instance\n" +
