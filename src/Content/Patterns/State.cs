@@ -1157,9 +1157,9 @@ namespace PatternExpert.Content.Patterns
 
           AddCodeCpp("iSwitchCnt++;");
           AddCodeCpp("switch (iSwitchCnt) {");
-          AddCodeCpp("case 3:oContextObject->switchToStopping(); break;");
+          AddCodeCpp("case 4:oContextObject->switchToStopping(); break;");
 
-          AddCodeCSharp("case 3:oContextObject.switchToStopping(); break;");
+          AddCodeCSharp("case 4:oContextObject.switchToStopping(); break;");
 
 
           DoneWorkPage();
