@@ -147,8 +147,10 @@ namespace PatternExpert.Content.Patterns
 
             sSrc += "// File: strategy.cpp" + "\x0A";
             // The extra line feed leaves a blank line between the header comment and the
-            // namespace.
+            // include.
             sSrc += sComment + "\x0A";
+            sSrc += "#include \"strategy.h\"" + "\x0A";
+            sSrc += "\x0A";
             sSrc += "namespace Patterns" + "\x0A";
             sSrc += "{" + "\x0A";
             sSrc += "\x0A";
