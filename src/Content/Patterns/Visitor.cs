@@ -111,6 +111,7 @@ namespace PatternExpert.Content.Patterns
             strCpp += "namespace Patterns\n";
             strCpp += "{\n";
             strCpp += "\n";
+            strCpp += "class visitor;\n";
             strCpp += "class IAccept\n";
             strCpp += "{\n";
             strCpp += "public:\n";
@@ -232,6 +233,8 @@ namespace PatternExpert.Content.Patterns
             strCpp += "\n";
             strCpp += "// File: container.h\n";
             strCpp += strHead;
+            strCpp += "\n";
+            strCpp += "#include \"IAccept.h\"\n";
             strCpp += "\n";
             strCpp += "namespace Patterns\n";
             strCpp += "{\n";
@@ -805,6 +808,7 @@ namespace PatternExpert.Content.Patterns
             strHead += "//     visit - To be called by all elements.\n";
 
             strCpp = "\n";
+            strCpp += "#pragma once\n";
             strCpp += "#include " + "\"";
             strCpp += "IAccept.h" + "\"\n";
             strCpp += "\n";
